@@ -28,13 +28,18 @@ namespace Lantedor.Diagnostics.Logging
 		/// <summary>Creates a logger named after the instance.</summary>
 		public static ILogger CreateInstanceLogger(object classInstance)
 		{
-			return new NLogLogger(classInstance.GetType().FullName + "#" + RuntimeHelpers.GetHashCode(classInstance));
+			return new NLogLogger(InstanceName(classInstance));
 		}
 
 		/// <summary>Creates a logger named after the instance and the identifier.</summary>
 		public static ILogger CreateInstanceLogger(object classInstance, string instanceIdentifier)
 		{
-			return new NLogLogger(classInstance.GetType().FullName + "#" + RuntimeHelpers.GetHashCode(classInstance) + "." + instanceIdentifier);
+			return new NLogLogger(InstanceName(classInstance) + "." + instanceIdentifier);
+		}
+
+		private static string InstanceName(object classInstance)
+		{
+			return classInstance.GetType().FullName + "#" + RuntimeHelpers.GetHashCode(classInstance);
 		}
 
 		#endregion
