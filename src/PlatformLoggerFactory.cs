@@ -1,6 +1,5 @@
 #region References
 
-using Lantedor.DeviceIntegration.Logging.Platform;
 using Lantedor.Diagnostics.Logging;
 
 #endregion
